@@ -15,7 +15,8 @@ namespace YouTubeApi
     public static class YouTubeApiServer
     {
         /// <summary>
-        /// Starts serving at url (port 0 takes a free one) and returns the address it listens on.
+        /// Starts serving at url (port 0 takes a free one). The server's Urls hold the address it
+        /// listens on.
         /// </summary>
         public static async Task<WebApplication> StartAsync(string url)
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DeviceStandIn;
 using Microsoft.AspNetCore.Builder;
@@ -26,17 +27,16 @@ namespace TelveDex.Tests
             return phone;
         }
 
-        static string[] Rows(ListView list) =>
-            list.TemplatedItems.Cast<ViewCell>()
-                .Select(cell => string.Join(" | ", ((StackLayout)cell.View).Children.Skip(1).SelectMany(view => view is StackLayout row ? row.Children : new[] { view }).Cast<Label>().Select(label => label.Text)))
-                .ToArray();
+        // The list's rows as the screen shows them, without their numbers.
+        static string[] Rows(Phone phone) =>
+            phone.Screen().Split(Environment.NewLine).Where(line => line.Length > 0 && char.IsDigit(line[0])).Select(line => line.Substring(line.IndexOf(' ') + 1)).ToArray();
 
         [Fact]
         public void VideosPageListsTheFormula1ChannelNewestFirst()
         {
             var phone = Videos(StandInAddress);
 
-            string[] rows = Rows(phone.List);
+            string[] rows = Rows(phone);
             Assert.Equal(4, rows.Length);
             Assert.StartsWith("The 2020 Season Preview | FORMULA 1 | 2,210,934 views | ", rows[0]);
             Assert.EndsWith(" years ago", rows[0]);
