@@ -27,23 +27,12 @@ namespace DeviceStandIn
 
         public override void Post(SendOrPostCallback d, object state) => _queue.Add((d, state));
 
-        public override void Send(SendOrPostCallback d, object state)
-        {
-            if (Environment.CurrentManagedThreadId == ThreadId)
-            {
-                d(state);
-                return;
-            }
-            using var done = new ManualResetEventSlim();
-            Post(s => { d(s); done.Set(); }, state);
-            done.Wait();
-        }
-
         public override void OperationStarted() => Interlocked.Increment(ref _pending);
 
         public override void OperationCompleted()
         {
             Interlocked.Decrement(ref _pending);
+            // Wakes the loop, in case nothing else is left to come.
             Post(_ => { }, null);
         }
 
