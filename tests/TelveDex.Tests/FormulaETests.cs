@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using DeviceStandIn;
 using TelveDex.Views;
@@ -19,10 +18,9 @@ namespace TelveDex.Tests
             return phone;
         }
 
-        static string[] Rows(ListView list) =>
-            list.TemplatedItems.Cast<ImageCell>().Select(cell => $"{cell.Text} | {cell.Detail}").ToArray();
+        static string[] Rows(ListView list) => SeasonTests.Rows(list);
 
-        static bool Shows(Phone phone, string line) => phone.Screen().Split(Environment.NewLine).Contains(line);
+        static bool Shows(Phone phone, string line) => SeasonTests.Lines(phone).Contains(line);
 
         [Fact]
         public void FormulaEPageFillsItsThreeListsOnAppearing()

@@ -15,10 +15,10 @@ namespace TelveDex.Tests
     /// </summary>
     public class SeasonTests
     {
-        static string[] Rows(ListView list) =>
+        internal static string[] Rows(ListView list) =>
             list.TemplatedItems.Cast<ImageCell>().Select(cell => $"{cell.Text} | {cell.Detail}").ToArray();
 
-        static string[] Lines(Phone phone) => phone.Screen().Split(Environment.NewLine);
+        internal static string[] Lines(Phone phone) => phone.Screen().Split(Environment.NewLine);
 
         [Fact]
         public void StartShowsFiveSectionsEachInANavigationPage()
