@@ -81,7 +81,7 @@ namespace TelveDex.Views
                 },
                 new CircuitDataModel
                 {
-                    Name="Circuit de Monaco", TitleName="Circuit de Monaco\n21-23 May 2020", City="Monaco", Country="Monte Carlo", Date="21 May to 23 May 2020", Flag="Flag_Monaco", ToolbarNumberImg="Number_6.png"
+                    Name="Circuit de Monaco", TitleName="Circuit de Monaco\n21-23 May 2020", City="Monte Carlo", Country="Monaco", Date="21 May to 23 May 2020", Flag="Flag_Monaco", ToolbarNumberImg="Number_6.png"
                 },
                 new CircuitDataModel
                 {
@@ -300,7 +300,7 @@ namespace TelveDex.Views
                 },
                 new TeamDataModel
                 {
-                    Name="Sauber Junior Team by Charouz", Driver1="Callum Ilott", Driver2="Matevos Isaakyan", Country="",Position=6, NoOfPoints="110", CarImage="Car_F2_Campos_Racing.png", ToolbarNumberImg="Number_6.png"
+                    Name="Sauber Junior Team by Charouz", Driver1="Callum Ilott", Driver2="Matevos Isaakyan", Country="",Position=6, NoOfPoints="110", CarImage="Car_F2_Sauber_Junior_Team.png", ToolbarNumberImg="Number_6.png"
                 },
                 new TeamDataModel
                 {
@@ -316,7 +316,7 @@ namespace TelveDex.Views
                 },
                 new TeamDataModel
                 {
-                    Name="Trident", Driver1="Giuliano Alesi", Driver2="Sean Gelael", Country="Ralph Boschung",Position=10, NoOfPoints="23", CarImage="Car_F2_Trident.png", ToolbarNumberImg="Number_10.png"
+                    Name="Trident", Driver1="Giuliano Alesi", Driver2="Ralph Boschung", Country="",Position=10, NoOfPoints="23", CarImage="Car_F2_Trident.png", ToolbarNumberImg="Number_10.png"
                 },
             };
 

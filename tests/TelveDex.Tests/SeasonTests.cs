@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using DeviceStandIn;
 using TelveDex.Models;
@@ -62,6 +63,17 @@ namespace TelveDex.Tests
         }
 
         [Fact]
+        public void EveryFormula1RaceIsTimedOnItsRaceDay()
+        {
+            var phone = new Phone();
+
+            var circuits = phone.List.ItemsSource.Cast<CircuitDataModel>().ToArray();
+
+            Assert.Equal(circuits.Select(circuit => circuit.DateRaceDay),
+                circuits.Select(circuit => circuit.TimeRaceUtc.ToString("dddd d MMMM", CultureInfo.InvariantCulture)));
+        }
+
+        [Fact]
         public void DriverTappedShowsCaptionedStatistics()
         {
             var phone = new Phone();
@@ -106,6 +118,18 @@ namespace TelveDex.Tests
 
             Assert.IsType<Formula1Page>(phone.Top);
             Assert.Equal("Mercedes (Points: 739) | Drivers: Lewis Hamilton, Valtteri Bottas", Rows(phone.List)[0]);
+        }
+
+        [Fact]
+        public void Formula2TridentShowsItsOwnSecondDriver()
+        {
+            var phone = new Phone();
+            phone.Do("tab 2");
+            phone.Do("page 3");
+
+            Assert.Equal("Trident (Points: 23) | Drivers: Giuliano Alesi, Ralph Boschung", Rows(phone.List)[9]);
+            phone.Do("tap 10");
+            Assert.Contains("Driver2: Ralph Boschung", Lines(phone));
         }
 
         [Theory]

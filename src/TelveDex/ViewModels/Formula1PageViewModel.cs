@@ -132,7 +132,7 @@ namespace TelveDex.ViewModels
                     CircuitImage = "Circuit_F1_Melbourne.png",
                     ToolbarNumberImg = "Number_1.png",
 
-                    MapPosition = new Position(52.0733006,-1.0168521),
+                    MapPosition = new Position(-37.8497,144.9680),
                 },
                 new CircuitDataModel()
                 {
@@ -177,7 +177,7 @@ namespace TelveDex.ViewModels
                     TimePracticeSession2Utc = new DateTime(2020, 04, 03, 07, 00 , 00),
                     TimePracticeSession3Utc = new DateTime(2020, 04 , 4, 04, 00, 00),
                     TimeQualifyingUtc = new DateTime(2020, 04, 4, 07 , 00 , 00),
-                    TimeRaceUtc = new DateTime(2020, 04, 4, 07 , 10 ,00),
+                    TimeRaceUtc = new DateTime(2020, 04, 5, 07 , 10 ,00),
 
                     Flag = "Flag_Vietnam.png",
 
@@ -202,7 +202,7 @@ namespace TelveDex.ViewModels
                     TimePracticeSession2Utc = new DateTime(2020, 04, 17, 06, 00 , 00),
                     TimePracticeSession3Utc = new DateTime(2020, 04, 18, 03, 00, 00),
                     TimeQualifyingUtc = new DateTime(2020, 04, 18, 06 , 00 , 00),
-                    TimeRaceUtc = new DateTime(2020, 04, 18, 06 , 10 ,00),
+                    TimeRaceUtc = new DateTime(2020, 04, 19, 06 , 10 ,00),
 
                     Flag = "Flag_China.png",
 
@@ -263,8 +263,8 @@ namespace TelveDex.ViewModels
                     Name = "Monaco Grand Prix in Monte Carlo",
                     TitleName = "Monaco Grand Prix\n22-24 May 2020",
 
-                    City = "Monaco",
-                    Country = "Monte Carlo",
+                    City = "Monte Carlo",
+                    Country = "Monaco",
 
                     Date = "Race day: Sunday 24 May 2020",
 
@@ -287,8 +287,8 @@ namespace TelveDex.ViewModels
                     Name = "Azerbaijan Grand Prix in Baku",
                     TitleName = "Azerbaijan Grand Prix\n5-7 June 2020",
 
-                    City = "Azerbaijan",
-                    Country = "Baku",
+                    City = "Baku",
+                    Country = "Azerbaijan",
 
                     Date = "Race day: Sunday 7 June 2020",
 
@@ -350,7 +350,7 @@ namespace TelveDex.ViewModels
                     TimePracticeSession2Utc = new DateTime(2020, 06, 26, 13, 00 , 00),
                     TimePracticeSession3Utc = new DateTime(2020, 06 ,27,10, 00, 00),
                     TimeQualifyingUtc = new DateTime(2020, 06, 27, 13 , 00 , 00),
-                    TimeRaceUtc = new DateTime(2020, 06, 27, 13 , 10 ,00),
+                    TimeRaceUtc = new DateTime(2020, 06, 28, 13 , 10 ,00),
 
                     Flag = "Flag_France.png",
 
