@@ -29,31 +29,28 @@ namespace TelveDex.Views
             // e.Item is the bound model for the tapped row. The "as" cast gives null if the item
             // is of another type, and that null is passed on to the detail page. The row stays
             // highlighted as selected after the tap, because the selection is not cleared here.
-            var InitPage = new CircuitPage(e.Item as CircuitDataModel);
             // PushAsync needs this page to be hosted inside a NavigationPage. The XAML TitleView
             // image also only appears in that case. The returned task is not awaited, so the
             // handler returns before the navigation finishes.
-            Navigation.PushAsync(InitPage);
+            Navigation.PushAsync(new CircuitPage(e.Item as CircuitDataModel));
         }
 
         private void DriversListView_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             // The tapped DriverDataModel is passed by reference, so DriverPage receives the same
             // instance shown in this list, including the Details text built below.
-            var InitPage = new DriverPage(e.Item as DriverDataModel);
-            Navigation.PushAsync(InitPage);
+            Navigation.PushAsync(new DriverPage(e.Item as DriverDataModel));
         }
 
         private void TeamListView_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             // TeamPage receives the instance whose Name already carries the points suffix.
-            var InitPage = new TeamPage(e.Item as TeamDataModel);
-            Navigation.PushAsync(InitPage);
+            Navigation.PushAsync(new TeamPage(e.Item as TeamDataModel));
         }
 
         private void InitialiseCircuits()
         {
-            var TeamList = new ObservableCollection<CircuitDataModel>
+            var CircuitList = new ObservableCollection<CircuitDataModel>
             {
                 new CircuitDataModel
                 {
@@ -122,7 +119,7 @@ namespace TelveDex.Views
             // An ObservableCollection is used so that items added or removed after binding are
             // reflected in the ListView. Changes to a field of an existing item rely on the model
             // itself to raise change notifications.
-            CircuitsListView.ItemsSource = TeamList;
+            CircuitsListView.ItemsSource = CircuitList;
         }
 
         /// <summary>
@@ -131,7 +128,7 @@ namespace TelveDex.Views
         /// </summary>
         internal void InitialiseDrivers()
         {
-            var TeamList = new ObservableCollection<DriverDataModel>
+            var DriverList = new ObservableCollection<DriverDataModel>
             {
                 new DriverDataModel//0
                 {
@@ -249,7 +246,7 @@ namespace TelveDex.Views
 
 
 
-            foreach (var item in TeamList)
+            foreach (var item in DriverList)
             {
                 // Details is built after the initializer because it is derived from Points, Team
                 // and Country. It is set before ItemsSource is assigned, so the cells read the
@@ -263,7 +260,7 @@ namespace TelveDex.Views
 
 
             // Assigned last, after Details has been set on every driver.
-            DriversListView.ItemsSource = TeamList;
+            DriversListView.ItemsSource = DriverList;
         }
 
         /// <summary>
