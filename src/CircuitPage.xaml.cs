@@ -18,7 +18,7 @@ namespace TelveDex.Views
             // Builds a separate model for binding, so the session-time strings never touch the
             // caller's object. The driver list is the same reference, though, so setting Details
             // below also changes the caller's drivers.
-            CircuitDataModel dataModel2 = new CircuitDataModel
+            CircuitDataModel bindingModel = new CircuitDataModel
             {
                 TitleName = dataModel.TitleName,
                 ToolbarNumberImg = dataModel.ToolbarNumberImg,
@@ -38,15 +38,15 @@ namespace TelveDex.Views
 
             // The Details strings are set after binding and raise no change notice from this code,
             // so rows only show them because ItemsSource is set afterwards.
-            BindingContext = dataModel2;
+            BindingContext = bindingModel;
 
             //set pointsDetail of all Drivers
-            if (dataModel2.RaceFinished)
-                foreach (var driver in dataModel2.DriverDataModels)
+            if (bindingModel.RaceFinished)
+                foreach (var driver in bindingModel.DriverDataModels)
                     driver.Details = $"Points: {driver.Points}, Team: {driver.Team}";
 
             //set DriverListView's binding data source
-            DriversListView.ItemsSource = dataModel2.DriverDataModels;
+            DriversListView.ItemsSource = bindingModel.DriverDataModels;
         }
 
         //send the view to DriverPage to show details
